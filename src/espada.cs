@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class espada : MonoBehaviour
 {
+    float timer;
+
     public espada() {
         timer = 0.5f;
     }

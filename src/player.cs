@@ -3,6 +3,15 @@ using UnityEngine.UI;
 
 public partial class player : MonoBehaviour
 {
+    public float velocidad;
+    public float poder;
+    public int saludMaxima;
+    int saludActual;
+    public bool sePuedeMover;
+    public Image[] hearts;
+    public GameObject espada;
+    Animator animacion;
+
     public player() {
         velocidad = 1f;
     }

@@ -45,9 +45,7 @@ public partial class player : MonoBehaviour
         }
         if (Input.GetKeyDown(KeyCode.E))
         {
-            // The cap is a literal 5, not saludMaxima. hearts must hold at least five entries, or
-            // actualizaSalud indexes past its end.
-            if (saludActual < 5)
+            if (saludActual < saludMaxima)
                 saludActual++;
 
         }

@@ -37,10 +37,11 @@ public class JuegoTests
     [Fact]
     public void Health()
     {
-        Program.BuildScene();
-        Assert.EndsWith("hearts 4", Pulsa("p", 1));
-        Assert.EndsWith("hearts 0", Pulsa("p", 5));
+        Program.BuildScene().saludMaxima = 3;
+        Assert.EndsWith("hearts 2", Pulsa("p", 1));
+        Assert.EndsWith("hearts 0", Pulsa("p", 3));
         Assert.EndsWith("hearts 1", Pulsa("e", 1));
+        Assert.EndsWith("hearts 3", Pulsa("e", 3));
     }
 
     // Lets go, then presses the key, that many times.

@@ -58,11 +58,11 @@ public partial class player : MonoBehaviour
         // hearts 0 to 2 are shown.
         for(int i = 0; i<=hearts.Length-1; i++)
         {
-            hearts[(i)].gameObject.SetActive(false);
+            hearts[i].gameObject.SetActive(false);
         }
-         for(int i = 0; i<=(saludActual-1); i++)
+         for(int i = 0; i<=saludActual-1; i++)
         {
-        hearts[(i)].gameObject.SetActive(true);
+        hearts[i].gameObject.SetActive(true);
         }
     }
 
